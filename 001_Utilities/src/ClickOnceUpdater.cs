@@ -1,0 +1,237 @@
+namespace Utilities
+{
+    using CommonUtils.Constants.ClickOnceXmlConstants;
+    using CommonUtils.Constants.File;
+    using CommonUtils.Constants.Xml;
+    using CommonUtils.EventArgs;
+    using System;
+    using System.ComponentModel;
+    using System.Deployment.Application;
+
+    /// <summary>
+    /// Wraps ClickOnce deployment checks and the asynchronous update behind IProgress, so a
+    /// progress dialog can show download progress, completion and errors.
+    /// </summary>
+    public class ClickOnceUpdater : IProgress
+    {
+        private ErrorEventHandler _updateError;
+
+        private UpdateCompletedEventHandler _updateCompleted;
+
+        private UpdateProgressEventHandler _updateProgress;
+
+        /// <summary>
+        /// Returns NotApplicable without touching CurrentDeployment when not network deployed,
+        /// because CurrentDeployment throws in that case. Otherwise it contacts the deployment
+        /// server, so it can block and can throw on network failure.
+        /// </summary>
+        public ClickOnceUpdateStatus GetUpdateStatus()
+        {
+            if (ApplicationDeployment.IsNetworkDeployed == false)
+            {
+                return ClickOnceUpdateStatus.NotApplicable;
+            }
+
+            UpdateCheckInfo updateInfo = ApplicationDeployment.CurrentDeployment.CheckForDetailedUpdate();
+            bool updateAvailable = updateInfo.UpdateAvailable;
+            bool updateRequired = updateInfo.IsUpdateRequired;
+            // Required is tested before available, so a mandatory update reports
+            // UpdateRequiredMust even when UpdateAvailable is also true.
+            if (updateRequired)
+            {
+                return ClickOnceUpdateStatus.UpdateRequiredMust;
+            }
+
+            if (updateAvailable)
+            {
+                return ClickOnceUpdateStatus.UpdateOptional;
+            }
+
+            return ClickOnceUpdateStatus.UpToDate;
+        }
+
+        /// <summary>
+        /// This contacts the server twice when deployed: once through GetUpdateStatus and again
+        /// through CheckForUpdate.
+        /// </summary>
+        public bool CanUpdate()
+        {
+            if (GetUpdateStatus() == ClickOnceUpdateStatus.NotApplicable)
+            {
+                return false;
+            }
+
+            return ApplicationDeployment.CurrentDeployment.CheckForUpdate();
+        }
+
+        /// <summary>
+        /// Starts the download and returns at once. The result arrives only through the
+        /// UpdateProgress, UpdateCompleted and UpdateError events, so subscribe before calling.
+        /// </summary>
+        public void UpdateApplication()
+        {
+            ActivationContext entryPointActivationContext = AppDomain.CurrentDomain.ActivationContext;
+            // A missing activation context is reported through UpdateError rather than thrown, and
+            // no update is started.
+            if (entryPointActivationContext == null)
+            {
+                string msg = "No entry point activation context found in AppDomain.CurrentDomain.ActivationContext. This application might not be a partial trust Click Once application. Automatic updates its only for Partial Trust Click once application.";
+                OnUpdateError(new ErrorEventArgs(null,
+                                                    ExceptionType.ApplicationException,
+                                                    ErrorLevel.Medium,
+                                                    msg,
+                                                    null));
+                return;
+            }
+
+            ApplicationDeployment appDeployment = ApplicationDeployment.CurrentDeployment;
+            // Handlers are added on every call and never removed, so a second call makes each
+            // later deployment event reach these callbacks twice.
+            appDeployment.UpdateCompleted += UpdateCompletedCallback;
+            appDeployment.UpdateProgressChanged += UpdateProgressCallback;
+            appDeployment.UpdateAsync();
+        }
+
+        private void UpdateCompletedCallback(object sender, AsyncCompletedEventArgs e)
+        {
+            OnUpdateCompleted(e);
+        }
+
+        private void UpdateProgressCallback(object sender, ProgressChangedEventArgs e)
+        {
+            OnUpdateProgress(e);
+        }
+
+        private void OnUpdateCompleted(AsyncCompletedEventArgs args)
+        {
+            // The handler is copied to a local first, so an unsubscribe on another thread between
+            // the null check and the call cannot leave a null delegate to invoke.
+            UpdateCompletedEventHandler updateCompleted = _updateCompleted;
+            if (updateCompleted != null)
+            {
+                updateCompleted(this,
+                                args);
+            }
+        }
+
+        private void OnUpdateProgress(ProgressChangedEventArgs args)
+        {
+            UpdateProgressEventHandler updateProgress = _updateProgress;
+            if (updateProgress != null)
+            {
+                updateProgress(this,
+                               args);
+            }
+        }
+
+        /// <summary>
+        /// Lock-free add and remove. Combine or Remove builds a new delegate, and CompareExchange
+        /// stores it only if the field still holds the value that was read. If another thread
+        /// changed the field meanwhile, the loop retries with the newer value, so no concurrent
+        /// subscription is lost.
+        /// </summary>
+        public event ErrorEventHandler UpdateError
+        {
+            add
+            {
+                ErrorEventHandler errorEventHandler;
+                ErrorEventHandler updateError = _updateError;
+                do
+                {
+                    errorEventHandler = updateError;
+                    ErrorEventHandler errorEventHandler1 = (ErrorEventHandler)Delegate.Combine(errorEventHandler, value);
+                    updateError = System.Threading.Interlocked.CompareExchange(ref _updateError, errorEventHandler1, errorEventHandler);
+                }
+                while (updateError != errorEventHandler);
+            }
+            remove
+            {
+                ErrorEventHandler errorEventHandler;
+                ErrorEventHandler updateError = _updateError;
+                do
+                {
+                    errorEventHandler = updateError;
+                    ErrorEventHandler errorEventHandler1 = (ErrorEventHandler)Delegate.Remove(errorEventHandler, value);
+                    updateError = System.Threading.Interlocked.CompareExchange(ref _updateError, errorEventHandler1, errorEventHandler);
+                }
+                while (updateError != errorEventHandler);
+            }
+        }
+
+        protected virtual void OnUpdateError(CommonUtils.EventArgs.ErrorEventArgs args)
+        {
+            ErrorEventHandler updateError = _updateError;
+            if (updateError != null)
+            {
+                updateError(this,
+                            args);
+            }
+        }
+
+        /// <summary>
+        /// Same compare-and-swap subscription pattern as UpdateError.
+        /// </summary>
+        public event UpdateCompletedEventHandler UpdateCompleted
+        {
+            add
+            {
+                UpdateCompletedEventHandler updateCompletedEventHandler;
+                UpdateCompletedEventHandler updateCompleted = _updateCompleted;
+                do
+                {
+                    updateCompletedEventHandler = updateCompleted;
+                    UpdateCompletedEventHandler updateCompletedEventHandler1 = (UpdateCompletedEventHandler)Delegate.Combine(updateCompletedEventHandler, value);
+                    updateCompleted = System.Threading.Interlocked.CompareExchange(ref _updateCompleted, updateCompletedEventHandler1, updateCompletedEventHandler);
+                }
+                while (updateCompleted != updateCompletedEventHandler);
+            }
+            remove
+            {
+                UpdateCompletedEventHandler updateCompletedEventHandler;
+                UpdateCompletedEventHandler updateCompleted = _updateCompleted;
+                do
+                {
+                    updateCompletedEventHandler = updateCompleted;
+                    UpdateCompletedEventHandler updateCompletedEventHandler1 = (UpdateCompletedEventHandler)Delegate.Remove(updateCompletedEventHandler, value);
+                    updateCompleted = System.Threading.Interlocked.CompareExchange(ref _updateCompleted, updateCompletedEventHandler1, updateCompletedEventHandler);
+                }
+                while (updateCompleted != updateCompletedEventHandler);
+            }
+        }
+
+        /// <summary>
+        /// Same compare-and-swap subscription pattern as UpdateError.
+        /// </summary>
+        public event UpdateProgressEventHandler UpdateProgress
+        {
+            add
+            {
+                UpdateProgressEventHandler updateProgressEventHandler;
+                UpdateProgressEventHandler updateProgress = _updateProgress;
+                do
+                {
+                    updateProgressEventHandler = updateProgress;
+                    UpdateProgressEventHandler updateProgressEventHandler1 = (UpdateProgressEventHandler)Delegate.Combine(updateProgressEventHandler, value);
+                    updateProgress = System.Threading.Interlocked.CompareExchange(ref _updateProgress, updateProgressEventHandler1, updateProgressEventHandler);
+                }
+                while (updateProgress != updateProgressEventHandler);
+            }
+            remove
+            {
+                UpdateProgressEventHandler updateProgressEventHandler;
+                UpdateProgressEventHandler updateProgress = _updateProgress;
+                do
+                {
+                    updateProgressEventHandler = updateProgress;
+                    UpdateProgressEventHandler updateProgressEventHandler1 = (UpdateProgressEventHandler)Delegate.Remove(updateProgressEventHandler, value);
+                    updateProgress = System.Threading.Interlocked.CompareExchange(ref _updateProgress, updateProgressEventHandler1, updateProgressEventHandler);
+                }
+                while (updateProgress != updateProgressEventHandler);
+            }
+        }
+
+        public void RestartApplication()
+        {
+        }
+    }
+}
