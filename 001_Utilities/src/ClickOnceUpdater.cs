@@ -1,8 +1,5 @@
 namespace Utilities
 {
-    using CommonUtils.Constants.ClickOnceXmlConstants;
-    using CommonUtils.Constants.File;
-    using CommonUtils.Constants.Xml;
     using CommonUtils.EventArgs;
     using System;
     using System.ComponentModel;
@@ -21,7 +18,7 @@ namespace Utilities
         private UpdateProgressEventHandler _updateProgress;
 
         /// <summary>
-        /// Returns NotApplicable without touching CurrentDeployment when not network deployed,
+        /// Returns NotDeployedViaClickOnce without touching CurrentDeployment when not network deployed,
         /// because CurrentDeployment throws in that case. Otherwise it contacts the deployment
         /// server, so it can block and can throw on network failure.
         /// </summary>
@@ -29,25 +26,25 @@ namespace Utilities
         {
             if (ApplicationDeployment.IsNetworkDeployed == false)
             {
-                return ClickOnceUpdateStatus.NotApplicable;
+                return ClickOnceUpdateStatus.NotDeployedViaClickOnce;
             }
 
             UpdateCheckInfo updateInfo = ApplicationDeployment.CurrentDeployment.CheckForDetailedUpdate();
             bool updateAvailable = updateInfo.UpdateAvailable;
             bool updateRequired = updateInfo.IsUpdateRequired;
             // Required is tested before available, so a mandatory update reports
-            // UpdateRequiredMust even when UpdateAvailable is also true.
+            // UpdateRequired even when UpdateAvailable is also true.
             if (updateRequired)
             {
-                return ClickOnceUpdateStatus.UpdateRequiredMust;
+                return ClickOnceUpdateStatus.UpdateRequired;
             }
 
             if (updateAvailable)
             {
-                return ClickOnceUpdateStatus.UpdateOptional;
+                return ClickOnceUpdateStatus.UpdateAvailable;
             }
 
-            return ClickOnceUpdateStatus.UpToDate;
+            return ClickOnceUpdateStatus.NoUpdateAvailable;
         }
 
         /// <summary>
@@ -56,7 +53,7 @@ namespace Utilities
         /// </summary>
         public bool CanUpdate()
         {
-            if (GetUpdateStatus() == ClickOnceUpdateStatus.NotApplicable)
+            if (GetUpdateStatus() == ClickOnceUpdateStatus.NotDeployedViaClickOnce)
             {
                 return false;
             }
