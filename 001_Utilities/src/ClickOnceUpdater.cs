@@ -227,8 +227,14 @@ namespace Utilities
             }
         }
 
+        /// <summary>
+        /// Starts the application again, through its deployment when network deployed so that the
+        /// updated version runs, and shuts this instance down.
+        /// </summary>
         public void RestartApplication()
         {
+            System.Windows.Forms.Application.Restart();
+            System.Windows.Application.Current.Shutdown();
         }
     }
 }
