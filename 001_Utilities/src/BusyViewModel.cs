@@ -11,13 +11,19 @@ namespace Utilities
     public abstract class BusyViewModel
     : ViewModelBase
     {
-        public bool IsBusy{ get; set;}
-        public string BusyContent{ get; set;}
+        private bool _isBusy;
+
+        private string _busyContent;
+
+        private bool _rssiBusyControl;
+
+        public bool IsBusy{ get { return _isBusy; } set { _isBusy = value; NotifyPropertyChanged(); } }
+        public string BusyContent{ get { return _busyContent; } set { _busyContent = value; NotifyPropertyChanged(); } }
 
         /// <summary>
         /// Whether or not the CBusyControl is visible.
         /// </summary>
-        public bool RssiBusyControl { get; set;}
+        public bool RssiBusyControl { get { return _rssiBusyControl; } set { _rssiBusyControl = value; NotifyPropertyChanged(); } }
 
         /// <summary>
         /// Command to handle abort button press on busy control

@@ -82,9 +82,11 @@ namespace Utilities
             }
 
             ApplicationDeployment appDeployment = ApplicationDeployment.CurrentDeployment;
-            // Handlers are added on every call and never removed, so a second call makes each
-            // later deployment event reach these callbacks twice.
+            // Handlers are removed before they are added, so a retry still delivers each
+            // deployment event once.
+            appDeployment.UpdateCompleted -= UpdateCompletedCallback;
             appDeployment.UpdateCompleted += UpdateCompletedCallback;
+            appDeployment.UpdateProgressChanged -= UpdateProgressCallback;
             appDeployment.UpdateProgressChanged += UpdateProgressCallback;
             appDeployment.UpdateAsync();
         }

@@ -37,7 +37,7 @@ namespace Utilities
                 }
                 catch (Exception)
                 {
-                    _object = item;
+                    throw;
                 }
                 _memoryStream.Dispose();
                 _memoryStream.Close();

@@ -1,6 +1,7 @@
 namespace Utilities.Tests
 {
     using CommonUtils.Constants.Wording;
+    using System.Collections.Generic;
     using Xunit;
 
     public class BusyViewModelTests
@@ -25,6 +26,20 @@ namespace Utilities.Tests
             viewModel.AbortCommand.Execute("abort");
 
             Assert.Equal("abort", viewModel.AbortedWith);
+        }
+
+        [Fact]
+        public void BusyStateChangesNotifyBoundViews()
+        {
+            var viewModel = new AbortableViewModel();
+            var changed = new List<string>();
+            viewModel.PropertyChanged += (sender, args) => changed.Add(args.PropertyName);
+
+            viewModel.IsBusy = true;
+            viewModel.BusyContent = "Loading";
+            viewModel.RssiBusyControl = true;
+
+            Assert.Equal(new[] { nameof(BusyViewModel.IsBusy), nameof(BusyViewModel.BusyContent), nameof(BusyViewModel.RssiBusyControl) }, changed);
         }
     }
 }

@@ -1,6 +1,7 @@
 namespace Utilities.Tests
 {
     using System.Collections.Generic;
+    using System.Runtime.Serialization;
     using Xunit;
 
     public class CopyTests
@@ -25,11 +26,11 @@ namespace Utilities.Tests
         }
 
         [Fact]
-        public void DeepCopyReturnsTheSameItemWhenItCannotSerializeIt()
+        public void DeepCopyThrowsWhenItCannotSerializeTheItem()
         {
             var item = new WithoutDefaultConstructor(1);
 
-            Assert.Same(item, Copy.DeepCopy(item));
+            Assert.Throws<InvalidDataContractException>(() => Copy.DeepCopy(item));
         }
     }
 }
