@@ -30,16 +30,14 @@ namespace Utilities
             }
 
             UpdateCheckInfo updateInfo = ApplicationDeployment.CurrentDeployment.CheckForDetailedUpdate();
-            bool updateAvailable = updateInfo.UpdateAvailable;
-            bool updateRequired = updateInfo.IsUpdateRequired;
             // Required is tested before available, so a mandatory update reports
             // UpdateRequired even when UpdateAvailable is also true.
-            if (updateRequired)
+            if (updateInfo.IsUpdateRequired)
             {
                 return ClickOnceUpdateStatus.UpdateRequired;
             }
 
-            if (updateAvailable)
+            if (updateInfo.UpdateAvailable)
             {
                 return ClickOnceUpdateStatus.UpdateAvailable;
             }
@@ -138,8 +136,8 @@ namespace Utilities
                 do
                 {
                     errorEventHandler = updateError;
-                    ErrorEventHandler errorEventHandler1 = (ErrorEventHandler)Delegate.Combine(errorEventHandler, value);
-                    updateError = System.Threading.Interlocked.CompareExchange(ref _updateError, errorEventHandler1, errorEventHandler);
+                    ErrorEventHandler newErrorEventHandler = (ErrorEventHandler)Delegate.Combine(errorEventHandler, value);
+                    updateError = System.Threading.Interlocked.CompareExchange(ref _updateError, newErrorEventHandler, errorEventHandler);
                 }
                 while (updateError != errorEventHandler);
             }
@@ -150,8 +148,8 @@ namespace Utilities
                 do
                 {
                     errorEventHandler = updateError;
-                    ErrorEventHandler errorEventHandler1 = (ErrorEventHandler)Delegate.Remove(errorEventHandler, value);
-                    updateError = System.Threading.Interlocked.CompareExchange(ref _updateError, errorEventHandler1, errorEventHandler);
+                    ErrorEventHandler newErrorEventHandler = (ErrorEventHandler)Delegate.Remove(errorEventHandler, value);
+                    updateError = System.Threading.Interlocked.CompareExchange(ref _updateError, newErrorEventHandler, errorEventHandler);
                 }
                 while (updateError != errorEventHandler);
             }
@@ -179,8 +177,8 @@ namespace Utilities
                 do
                 {
                     updateCompletedEventHandler = updateCompleted;
-                    UpdateCompletedEventHandler updateCompletedEventHandler1 = (UpdateCompletedEventHandler)Delegate.Combine(updateCompletedEventHandler, value);
-                    updateCompleted = System.Threading.Interlocked.CompareExchange(ref _updateCompleted, updateCompletedEventHandler1, updateCompletedEventHandler);
+                    UpdateCompletedEventHandler newUpdateCompletedEventHandler = (UpdateCompletedEventHandler)Delegate.Combine(updateCompletedEventHandler, value);
+                    updateCompleted = System.Threading.Interlocked.CompareExchange(ref _updateCompleted, newUpdateCompletedEventHandler, updateCompletedEventHandler);
                 }
                 while (updateCompleted != updateCompletedEventHandler);
             }
@@ -191,8 +189,8 @@ namespace Utilities
                 do
                 {
                     updateCompletedEventHandler = updateCompleted;
-                    UpdateCompletedEventHandler updateCompletedEventHandler1 = (UpdateCompletedEventHandler)Delegate.Remove(updateCompletedEventHandler, value);
-                    updateCompleted = System.Threading.Interlocked.CompareExchange(ref _updateCompleted, updateCompletedEventHandler1, updateCompletedEventHandler);
+                    UpdateCompletedEventHandler newUpdateCompletedEventHandler = (UpdateCompletedEventHandler)Delegate.Remove(updateCompletedEventHandler, value);
+                    updateCompleted = System.Threading.Interlocked.CompareExchange(ref _updateCompleted, newUpdateCompletedEventHandler, updateCompletedEventHandler);
                 }
                 while (updateCompleted != updateCompletedEventHandler);
             }
@@ -210,8 +208,8 @@ namespace Utilities
                 do
                 {
                     updateProgressEventHandler = updateProgress;
-                    UpdateProgressEventHandler updateProgressEventHandler1 = (UpdateProgressEventHandler)Delegate.Combine(updateProgressEventHandler, value);
-                    updateProgress = System.Threading.Interlocked.CompareExchange(ref _updateProgress, updateProgressEventHandler1, updateProgressEventHandler);
+                    UpdateProgressEventHandler newUpdateProgressEventHandler = (UpdateProgressEventHandler)Delegate.Combine(updateProgressEventHandler, value);
+                    updateProgress = System.Threading.Interlocked.CompareExchange(ref _updateProgress, newUpdateProgressEventHandler, updateProgressEventHandler);
                 }
                 while (updateProgress != updateProgressEventHandler);
             }
@@ -222,8 +220,8 @@ namespace Utilities
                 do
                 {
                     updateProgressEventHandler = updateProgress;
-                    UpdateProgressEventHandler updateProgressEventHandler1 = (UpdateProgressEventHandler)Delegate.Remove(updateProgressEventHandler, value);
-                    updateProgress = System.Threading.Interlocked.CompareExchange(ref _updateProgress, updateProgressEventHandler1, updateProgressEventHandler);
+                    UpdateProgressEventHandler newUpdateProgressEventHandler = (UpdateProgressEventHandler)Delegate.Remove(updateProgressEventHandler, value);
+                    updateProgress = System.Threading.Interlocked.CompareExchange(ref _updateProgress, newUpdateProgressEventHandler, updateProgressEventHandler);
                 }
                 while (updateProgress != updateProgressEventHandler);
             }
