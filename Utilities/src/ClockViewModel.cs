@@ -48,7 +48,7 @@ namespace Utilities
             DateFormat = DateFormatString.
                 DateFormatLongMonthName;
 
-            // The argument is given as 100, and each tick rebuilds Date with the current format,
+            // The timer ticks every 100 ms, and each tick rebuilds Date with the current format,
             // so a DateFormat change shows on the next tick.
             _timer = new Timer(100);
 
