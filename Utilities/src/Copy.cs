@@ -1,6 +1,5 @@
 namespace Utilities
 {
-    using System;
     using System.IO;
     using System.Runtime.Serialization;
 
@@ -17,18 +16,11 @@ namespace Utilities
             T copy;
             using (var memoryStream = new MemoryStream())
             {
-                try
-                {
-                    var serializer = new DataContractSerializer(item.GetType(), null, int.MaxValue, false, true, null);
-                    serializer.WriteObject(memoryStream, item);
-                    // The stream is rewound so ReadObject starts at the data just written.
-                    memoryStream.Seek(0L, SeekOrigin.Begin);
-                    copy = (T)serializer.ReadObject(memoryStream);
-                }
-                catch (Exception)
-                {
-                    throw;
-                }
+                var serializer = new DataContractSerializer(item.GetType(), null, int.MaxValue, false, true, null);
+                serializer.WriteObject(memoryStream, item);
+                // The stream is rewound so ReadObject starts at the data just written.
+                memoryStream.Seek(0L, SeekOrigin.Begin);
+                copy = (T)serializer.ReadObject(memoryStream);
                 memoryStream.Dispose();
                 memoryStream.Close();
             }
